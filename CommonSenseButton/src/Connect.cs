@@ -103,7 +103,6 @@ namespace CommonSenseButton
 		/// <seealso class='IDTExtensibility2' />
 		public void OnBeginShutdown(ref Array custom)
 		{
-            object Before = System.Reflection.Missing.Value;
             // The message blocks until dismissed, so the button is removed only after the user
             // closes it.
             System.Windows.Forms.MessageBox.Show
@@ -112,7 +111,7 @@ namespace CommonSenseButton
             // Missing.Value fills the optional Temporary argument of Delete, so the COM default
             // applies; on host shutdown this method is reached only if the host calls it directly,
             // since OnDisconnection skips it then.
-            commonSenseButton.Delete(Before);
+            commonSenseButton.Delete(System.Reflection.Missing.Value);
             commonSenseButton = null;
 
 		}
@@ -123,8 +122,7 @@ namespace CommonSenseButton
         {
             // Every click opens a new form bound to the host's root object; applicationObject is
             // null after disconnection.
-            System.Windows.Forms.Form f = new CSFormLibrary.CSForm(applicationObject) as System.Windows.Forms.Form;
-            f.Show();
+            new CSFormLibrary.CSForm(applicationObject).Show();
         }
 	}
 }
